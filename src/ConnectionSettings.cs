@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 
 namespace PelteRia
 {
@@ -17,6 +18,7 @@ namespace PelteRia
         /// File keys compare ordinally without regard to case, so two paths differing only in
         /// letter case share one entry.
         /// </summary>
+        [JsonObjectCreationHandling(JsonObjectCreationHandling.Populate)]
         public Dictionary<string, CachedFileState> Files { get; set; } =
             new(StringComparer.OrdinalIgnoreCase);
     }
